@@ -68,7 +68,8 @@ namespace cps测试 {
             win.Background = Brushes.Green;
         }
         private void Resize() {
-            this.label.Width = (this.grid.Width - this.label.Width) / 2;
+            this.label.UpdateLayout();
+            this.label.Margin = new Thickness((this.grid.ActualWidth - this.label.ActualWidth) / 2, 0, 0, 0);
         }
 
 
