@@ -11,7 +11,7 @@ namespace cps测试 {
     public partial class MainWindow : Window {
         // 初始化计时器
         DispatcherTimer timer1 = new DispatcherTimer();
-        double clicktime, timetick;
+        double clickcount, timetick;
         bool ifstart;
         public MainWindow() {
             InitializeComponent();
@@ -45,8 +45,8 @@ namespace cps测试 {
             if(!ifstart) {
                 timer1.Start();
             }
-            clicktime++;
-            label.Content = clicktime.ToString();
+            clickcount++;
+            label.Content = clickcount.ToString();
             Resize();
 
         }
@@ -55,12 +55,12 @@ namespace cps测试 {
             Resize();
             // The score divides clicks by elapsed ticks, which is always 10 here, so 57 clicks
             // shows "5.7".
-            MessageBox.Show("你的CPS成绩:" + (clicktime / timetick).ToString("#.#"));
+            MessageBox.Show("你的CPS成绩:" + (clickcount / timetick).ToString("#.#"));
             // Clearing the counters and ifstart lets the next click start a new round.
             Init();
         }
         private void Init() {
-            clicktime = 0;
+            clickcount = 0;
             timetick = 0;
             ifstart = false;
             label.Content = "点击开始";
